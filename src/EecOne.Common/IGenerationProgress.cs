@@ -1,0 +1,9 @@
+namespace EecOne.Common
+{
+    public interface IGenerationProgress
+    {
+        void Worked();
+
+        void SetTaskName(string name);
+    }
+}

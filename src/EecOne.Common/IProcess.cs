@@ -1,0 +1,9 @@
+namespace EecOne.Common
+{
+    public interface IProcess
+    {
+        IExtensibleApplication Application { get; }
+
+        void Start();
+    }
+}

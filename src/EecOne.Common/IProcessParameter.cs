@@ -1,0 +1,9 @@
+namespace EecOne.Common
+{
+    public interface IProcessParameter
+    {
+        string Value { get; }
+
+        string ToString();
+    }
+}

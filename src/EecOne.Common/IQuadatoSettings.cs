@@ -1,0 +1,7 @@
+namespace EecOne.Common
+{
+    public interface IQuadatoSettings
+    {
+        string PieightBinDirectory { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace EecOne.Common
+{
+    public interface IProPanelFilteringSchemePlatformSupport
+    {
+        bool AreSchemesSupportedForCurrentQuadatoVersion();
+    }
+}
