@@ -7,7 +7,7 @@ namespace EecOne.Common.CommandLineParser
     {
         public LogLevelCommandLineArgs()
         {
-            LogLevel = LogLevel.Warning;
+            LogLevel = LogLevel.warning;
         }
 
         public override string CommandLineArgName { get; } = @"/LogLevel:";

@@ -1,0 +1,9 @@
+namespace Connector.ProPanelFilter
+{
+    /// <summary>
+    /// A structure of a QUADATO project.
+    /// </summary>
+    public interface IProjectStructure
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Connector
+{
+    /// <summary>
+    /// A property of a QUADATO project.
+    /// </summary>
+    public class ProjectProperty
+    {
+    }
+}

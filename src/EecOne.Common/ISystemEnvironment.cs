@@ -1,0 +1,9 @@
+namespace EecOne.Common
+{
+    public interface ISystemEnvironment
+    {
+        bool GetBothGeneratorsSupported();
+
+        bool GetEnvironmentFlag();
+    }
+}

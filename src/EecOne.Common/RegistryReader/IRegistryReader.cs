@@ -1,0 +1,9 @@
+namespace EecOne.Common.RegistryReader
+{
+    public interface IRegistryReader
+    {
+        bool NeedLanguageUpdate();
+
+        string GetActiveInstallationLanguage();
+    }
+}

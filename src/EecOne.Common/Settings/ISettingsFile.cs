@@ -1,0 +1,11 @@
+namespace EecOne.Common.Settings
+{
+    public interface ISettingsFile
+    {
+        string FilePath { get; }
+
+        ISettingsWithMemento Load();
+
+        void Save(ApplicationSettingsType settings);
+    }
+}

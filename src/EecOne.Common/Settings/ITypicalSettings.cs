@@ -1,0 +1,6 @@
+namespace EecOne.Common.Settings
+{
+    public interface ITypicalSettings
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace EecOne.Common.Settings
+{
+    /// <summary>
+    /// How the ProPanel macros are placed.
+    /// </summary>
+    public enum PlacementOptions
+    {
+        PlaceOnLayoutSpace
+    }
+}
