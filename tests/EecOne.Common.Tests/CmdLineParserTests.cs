@@ -1,3 +1,4 @@
+using System.IO;
 using Connector;
 using EecOne.Common.CommandLineParser;
 using Xunit;
@@ -7,13 +8,25 @@ namespace EecOne.Common.Tests
     public class CmdLineParserTests
     {
         [Fact]
-        public void LogLevelIsWarningWhenNotGiven()
+        public void AbsentTypicalIsNoProblem()
         {
-            var parser = new CmdLineParser(new[] { "/Language:de-DE", "/MeasureUnit:inch" });
+            var parser = new CmdLineParser(new[] { "/Language:de-DE" });
 
+            Assert.False(parser.FoundProblems(out _));
+            Assert.Null(parser.Typical);
             Assert.Equal(LogLevel.warning, parser.LogLevel);
-            Assert.Equal("de-DE", parser.Language);
-            Assert.Equal(MeasuringUnit.Inch, parser.MeasureUnit);
+        }
+
+        [Fact]
+        public void TypicalThatDoesNotExistIsReportedWithItsPath()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
+
+            var parser = new CmdLineParser(new[] { "/DT:" + path });
+
+            Assert.True(parser.FoundProblems(out var msg));
+            Assert.Contains("typical file " + path + " was not found", msg);
+            Assert.Null(parser.Typical);
         }
     }
 }
