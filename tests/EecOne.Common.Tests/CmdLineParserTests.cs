@@ -63,6 +63,8 @@ namespace EecOne.Common.Tests
             Assert.True(new CmdLineParser(new[] { "/MeasureUnit:cm" }).FoundProblems(out var msg));
             Assert.Contains("cm", msg);
             Assert.True(new CmdLineParser(new[] { "/ShowLog:maybe" }).FoundProblems(out _));
+            Assert.True(new CmdLineParser(new[] { "/Language:" }).FoundProblems(out msg));
+            Assert.Equal("The /Language: option has no value.", msg);
         }
 
         [Fact]

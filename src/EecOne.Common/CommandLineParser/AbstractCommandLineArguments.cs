@@ -95,7 +95,7 @@ namespace EecOne.Common.CommandLineParser
         {
             var argsValue = GetParameterValue(args);
 
-            if ((argsValue == null) && FromCommandLineParameters)
+            if (string.IsNullOrEmpty(argsValue) && FromCommandLineParameters)
             {
                 FromCommandLineParameters = false;
                 return CommandLineArgErrorMessage;
