@@ -16,6 +16,7 @@ namespace EecOne.Common.Tests
         {
             Assert.False(QuadatoPlatformVersion.IsXmlGeneratorSupported("2.6.0.100"));
             Assert.True(QuadatoPlatformVersion.IsXmlGeneratorSupported("2.6.1.100"));
+            Assert.True(QuadatoPlatformVersion.IsXmlGeneratorSupported("2.10.0.100"));
         }
 
         [Fact]

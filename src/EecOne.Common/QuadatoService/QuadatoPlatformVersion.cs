@@ -7,7 +7,7 @@ namespace EecOne.Common.QuadatoService
         // Xml generator support is available since QUADATO platform 2.6.1.0
         public static bool IsXmlGeneratorSupported(string platformVersion)
         {
-            return 0 <= String.CompareOrdinal(platformVersion, "2.6.1");
+            return Version.TryParse(platformVersion, out var version) && version >= new Version(2, 6, 1);
         }
     }
 }
