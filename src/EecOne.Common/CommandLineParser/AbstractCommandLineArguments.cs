@@ -51,7 +51,7 @@ namespace EecOne.Common.CommandLineParser
         {
             var argsValue = GetParameterValue(args);
 
-            if ((argsValue == null) && FromCommandLineParameters)
+            if (argsValue == null)
             {
                 //parameter is empty. It's ok if UI is going to be displayed
                 FromCommandLineParameters = false;
