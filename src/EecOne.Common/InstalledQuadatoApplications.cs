@@ -79,7 +79,7 @@ namespace EecOne.Common
             List<IQuadatoApplication> quadatoToBeRemove = new List<IQuadatoApplication>();
             foreach (var quadatoApp in appList)
             {
-                if(!SupportedPlatforms.SupportedPlatformMajorVersions.Contains(quadatoApp.Version.Substring(0, 3)))
+                if(quadatoApp.Version.Length < 3 || !SupportedPlatforms.SupportedPlatformMajorVersions.Contains(quadatoApp.Version.Substring(0, 3)))
                 {
                     quadatoToBeRemove.Add(quadatoApp);
                 }
@@ -225,7 +225,7 @@ namespace EecOne.Common
 
             if (systemDirInfo != null)
             {
-                binStringPath = systemDirInfo.GetValue("Root") as string;
+                binStringPath = systemDirInfo.GetValue("Root") as string ?? "";
                 systemDirInfo.Close();
             }
 

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using Microsoft.Win32;
 using Xunit;
 
 namespace EecOne.Common.Tests
@@ -28,6 +29,24 @@ namespace EecOne.Common.Tests
                 new[] { "Electric P8 2.9.0 (64bit)", "Electric P8 2.7.0 (32bit)", "Pro Panel 2.9.0 (64bit)", "Fluid 2.8.0 (64bit)" },
                 applications.Select(a => a.DisplayedName));
             Assert.Equal(new[] { "de-DE", "en-US", "en-US", "fr-FR" }, applications.Select(a => a.InstallationLanguage));
+        }
+
+        [Fact]
+        public void EntriesWithoutVersionInfoOrRootDirectoryDoNotStopTheListing()
+        {
+            QuadatoRegistry.AddApplication("Electric P8", "2.9.0.100", "x64", "1033");
+            QuadatoRegistry.AddApplication("Fluid", "2.8.0.300", "x64", "1033");
+            QuadatoRegistry.AddApplication("Pro Panel", "2.9.0.400", "x64", "1033");
+            Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\QUADATO\QUADATO W3\Fluid\2.8.0\VersionInfo");
+            using (var systemDirectories = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\QUADATO\QUADATO W3\Pro Panel\2.9.0\SystemDirectories", true))
+            {
+                systemDirectories.DeleteValue("Root");
+            }
+
+            var applications = new InstalledQuadatoApplications().GetInstalledApplications();
+
+            Assert.Equal(new[] { "Electric P8 2.9.0 (64bit)", "Pro Panel 2.9.0 (64bit)" }, applications.Select(a => a.DisplayedName));
+            Assert.Equal("", applications[1].BinDirectory);
         }
 
         [Fact]
