@@ -38,7 +38,7 @@ namespace EecOne.Common
         private List<IQuadatoApplication> SortEplansList(List<IQuadatoApplication> listOfEplans)
         {
             var sortedList = listOfEplans.OrderBy(f => OrderKey(f.Name))
-                .ThenByDescending(v => v.Version)
+                .ThenByDescending(v => Version.TryParse(v.Version, out var version) ? version : null)
                 .ThenByDescending(b => b.Bitnesse);
             return sortedList.ToList();
         }
