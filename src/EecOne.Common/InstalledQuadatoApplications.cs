@@ -75,9 +75,8 @@ namespace EecOne.Common
 
         private List<IQuadatoApplication> FilterSupportedQuadatoVersion(List<IQuadatoApplication> results)
         {
-            List<IQuadatoApplication> appList = results;
             List<IQuadatoApplication> quadatoToBeRemove = new List<IQuadatoApplication>();
-            foreach (var quadatoApp in appList)
+            foreach (var quadatoApp in results)
             {
                 if(quadatoApp.Version.Length < 3 || !SupportedPlatforms.SupportedPlatformMajorVersions.Contains(quadatoApp.Version.Substring(0, 3)))
                 {
@@ -87,10 +86,10 @@ namespace EecOne.Common
 
             foreach (var quadato in quadatoToBeRemove)
             {
-                appList.Remove(quadato);
+                results.Remove(quadato);
             }
 
-            return appList;
+            return results;
         }
 
 
@@ -180,14 +179,13 @@ namespace EecOne.Common
                 return false;
             }
 
-            var s = quadatoStartupInfo.GetValue("Main") as string;
+            var main = quadatoStartupInfo.GetValue("Main") as string;
             quadatoStartupInfo.Close();
-            if (s is null)
+            if (main is null)
             {
                 return false;
             }
 
-            var main = s;
             // dziwna sprawa, wartosc bierze sie w "" co powoduje, ze i sciezke tez mamy w ""
             main = main.Substring(1, main.Length - 2);
             return File.Exists(main);
