@@ -92,9 +92,7 @@ namespace EecOne.Common
         {
             get
             {
-                List<string> recentProjectsFromGrat = AppSettings.Settings.RecentProjects;
-
-                return recentProjectsFromGrat;
+                return AppSettings.Settings.RecentProjects;
             }
         }
 
