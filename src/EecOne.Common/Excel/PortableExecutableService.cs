@@ -22,7 +22,7 @@ namespace EecOne.Common.Excel
             var data = new byte[4096];
             using (Stream s = new FileStream(filePath, FileMode.Open, FileAccess.Read))
             {
-                s.Read(data, 0, 4096);
+                s.Read(data, 0, data.Length);
             }
 
             // dos header is 64 bytes, last element, long (4 bytes) is the address of the PE header
